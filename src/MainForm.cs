@@ -33,7 +33,7 @@ namespace EasySTBLmanager
 
         /// <summary>
         /// Preferred language slot (0 to 22), read once from settings at startup. It picks the
-        /// default table and the string shown in the list after an edit.
+        /// default table.
         /// </summary>
         public static int
         myLanguageCode = Properties.Settings.Default.PrimaryLanguage;
@@ -520,6 +520,7 @@ namespace EasySTBLmanager
                 // Marks the name map entry as compressed. The string tables added below are not
                 // marked.
                 reskey.Compressed = 0xffff;
+                nMap_rc = reskey;
             }
 
             for (int i = 0; i < 23; i++)
@@ -879,6 +880,7 @@ namespace EasySTBLmanager
                         step++;
                     }
                     TextList_progressBar.Visible = false;
+                    STBLlist_dataGridView.Rows[currentSTBL].Cells[2].Value = TextList_dataGridView.Rows.Count.ToString();
                 }
             }
 
@@ -996,7 +998,7 @@ namespace EasySTBLmanager
                             modSTBL[i] = true;
                         }
                     }
-                    TextList_dataGridView.Rows[e.RowIndex].Cells["StringText"].Value = updated[myLanguageCode];
+                    TextList_dataGridView.Rows[e.RowIndex].Cells["StringText"].Value = updated[tmpLang];
                 }
                 else
                 {
@@ -1008,6 +1010,7 @@ namespace EasySTBLmanager
                         }
                     }
                     TextList_dataGridView.Rows.RemoveAt(e.RowIndex);
+                    STBLlist_dataGridView.Rows[currentSTBL].Cells[2].Value = TextList_dataGridView.Rows.Count.ToString();
                 }
             }
         }
@@ -1058,18 +1061,6 @@ namespace EasySTBLmanager
                                 myNmap.addName(lang, name66.ToString());
                                 nMap_changed = true;
                             }
-
-                            // Only the preferred-language table gets a list row, so if that slot
-                            // is not chosen no row is added.
-                            if (i == myLanguageCode)
-                            {
-                                rowdata[0] = "220557DA:00000000:" + lang.ToString("X16");
-                                if (myNmap != null)
-                                    rowdata[1] = myNmap.getName(lang);
-                                else rowdata[1] = "";
-                                rowdata[2] = "0";
-                                STBLlist_dataGridView.Rows.Add(rowdata);
-                            }
                         }
                         else
                             addButtons = true;
@@ -1089,6 +1080,15 @@ namespace EasySTBLmanager
                             }
                         }
                     }
+
+                    // Only the default-language table gets a list row.
+                    ulong defLang = myInstance + (ulong)tmpLang * 0x0100000000000000;
+                    rowdata[0] = "220557DA:00000000:" + defLang.ToString("X16");
+                    if (myNmap != null)
+                        rowdata[1] = myNmap.getName(defLang);
+                    else rowdata[1] = "";
+                    rowdata[2] = mySTBLs[tmpLang].NumberStrings.ToString();
+                    STBLlist_dataGridView.Rows.Add(rowdata);
 
                     AddSTBL_button.Visible = false;
                     addStrings.Enabled = true;
