@@ -1030,6 +1030,8 @@ namespace EasySTBLmanager
                 {
                     String newGroup = (String)data[0];
                     myInstance = FNVhash.FNV32(newGroup);
+                    myType = 0x220557DA;
+                    myGroup = 0x00000000;
                     mySTBLs = new STBL[23];
                     gotSTBL = new bool[23];
                     modSTBL = new bool[23];
