@@ -85,12 +85,14 @@ namespace EasySTBLmanager
             // 
             this.LanguageSelected.HeaderText = "";
             this.LanguageSelected.Name = "LanguageSelected";
+            this.LanguageSelected.Width = 30;
             // 
             // LanguageName
             // 
             this.LanguageName.HeaderText = "";
             this.LanguageName.Name = "LanguageName";
             this.LanguageName.ReadOnly = true;
+            this.LanguageName.Width = 230;
             // 
             // OK_button
             // 
