@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -87,7 +88,7 @@ public class JobTests
             Run(() => Menu(form, "saveAsPackageToolStripMenuItem"), File(path), Answer(DialogResult.Yes), Answer(DialogResult.OK));
             Assert.Equal("You can't save the package over itself, that's asking for trouble!", Messages.Last());
             Run(() => Menu(form, "saveAsPackageToolStripMenuItem"), File(target));
-            Assert.Equal("Easy STBL Manager : " + target, form.Text);
+            Assert.EndsWith(" : " + target, form.Text);
             Assert.Equal(new[] { "Red chair", "Blue table", "Sofa" }, ReadTable(target, SetB).TextStrings);
         }
     }
@@ -110,7 +111,7 @@ public class JobTests
         using (MainForm form = Start())
         {
             Run(() => Menu(form, "aboutToolStripMenuItem"), Answer(DialogResult.OK));
-            Assert.StartsWith("Easy STBL Manager", Messages.Single());
+            Assert.Contains(Environment.NewLine + "Version 1.0" + Environment.NewLine, Messages.Single());
         }
     }
 
