@@ -534,7 +534,7 @@ namespace EasySTBLmanager
                     IResourceIndexEntry thisSTBL = myPackage.Find(isTheOne);
                     if (thisSTBL !=null) myPackage.DeleteResource(thisSTBL);
 
-                    IResourceKey newtgi = new TGIBlock(0, null, 0x220557DA, 0x00000000,
+                    IResourceKey newtgi = new TGIBlock(0, null, 0x220557DA, myGroup,
                             myInstance + ((ulong)i*0x0100000000000000));
 
                     MemoryStream ms = new MemoryStream();
@@ -582,8 +582,8 @@ namespace EasySTBLmanager
                 return;
             }
 
-            // Row count comes from the list's "# Strings" cell, so it must match the
-            // default-language table's length.
+            // The list's "# Strings" cell sizes the progress bar; the rows come from the
+            // default-language table once it is read.
             int numrows = int.Parse(STBLlist_dataGridView.Rows[rowNum].Cells[2].Value.ToString());
             mySTBLs = new STBL[23];
             gotSTBL = new bool[23];
@@ -626,6 +626,8 @@ namespace EasySTBLmanager
             // parallel arrays.
             string[] keys = mySTBLs[tmpLang].TextKeys;
             string[] strings = mySTBLs[tmpLang].TextStrings;
+            numrows = keys.Length;
+            STBLlist_dataGridView.Rows[rowNum].Cells[2].Value = numrows.ToString();
 
             // Insert Strings
             int step = 0;
@@ -842,8 +844,8 @@ namespace EasySTBLmanager
                     ulong key = UInt64.Parse(node.Attributes["Key"].Value, NumberStyles.HexNumber);
 
                     mySTBLs[Lang].Update(key, node.InnerText);
+                    modSTBL[Lang] = true;
                 }
-                modSTBL[Lang] = true;
 
                 // The visible list shows only the default language, so it is rebuilt only when
                 // that language was imported.
@@ -1007,6 +1009,7 @@ namespace EasySTBLmanager
                         if (gotSTBL[i])
                         {
                             mySTBLs[i].Remove(StringHashID);
+                            modSTBL[i] = true;
                         }
                     }
                     TextList_dataGridView.Rows.RemoveAt(e.RowIndex);

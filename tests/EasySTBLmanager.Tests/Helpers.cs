@@ -15,6 +15,7 @@ using Xunit;
 static class UI
 {
     public const ulong SetA = 0xA1B2C3D4, SetB = 0x55667788, Lang = 0x0100000000000000;
+    public const uint GroupB = 0x000000B0;
     public static List<string> Messages = new List<string>();
 
     /// <summary>Runs act; each modal dialog that opens meanwhile gets the next answer in turn.</summary>
@@ -124,7 +125,7 @@ static class UI
 
     /// <summary>
     /// Writes a package through the package library: set A in English, French and German, set B
-    /// in English and French, and (withMap) a name map naming set A's English and French tables.
+    /// in English and French in group GroupB, and (withMap) a name map naming set A's English and French tables.
     /// </summary>
     public static string MakePackage(string name, bool withMap = true, bool withTables = true)
     {
@@ -137,11 +138,11 @@ static class UI
         Package pkg = Package.OpenPackage(0, path, true);
         if (withTables)
         {
-            AddTable(pkg, SetA, 0, "Hello", "Goodbye");
-            AddTable(pkg, SetA + 7 * Lang, 0, "Bonjour", "Au revoir");
-            AddTable(pkg, SetA + 8 * Lang, 0, "Hallo", "Tschüss");
-            AddTable(pkg, SetB, 0xC0, "Red chair", "Blue table", "Sofa");
-            AddTable(pkg, SetB + 7 * Lang, 0xC0, "Chaise rouge", "Table bleue", "Canapé");
+            AddTable(pkg, SetA, 0, 0, "Hello", "Goodbye");
+            AddTable(pkg, SetA + 7 * Lang, 0, 0, "Bonjour", "Au revoir");
+            AddTable(pkg, SetA + 8 * Lang, 0, 0, "Hallo", "Tschüss");
+            AddTable(pkg, SetB, GroupB, 0xC0, "Red chair", "Blue table", "Sofa");
+            AddTable(pkg, SetB + 7 * Lang, GroupB, 0xC0, "Chaise rouge", "Table bleue", "Canapé");
         }
         if (withMap)
         {
@@ -156,13 +157,13 @@ static class UI
         return path;
     }
 
-    static void AddTable(Package pkg, ulong instance, ulong firstKey, params string[] texts)
+    static void AddTable(Package pkg, ulong instance, uint group, ulong firstKey, params string[] texts)
     {
         STBL table = new STBL();
         for (int i = 0; i < texts.Length; i++) table.Add(firstKey + 1 + (ulong)i, texts[i]);
         MemoryStream ms = new MemoryStream();
         table.WriteSTBL(new BinaryWriter(ms));
-        pkg.AddResource(new TGIBlock(0, null, 0x220557DA, 0, instance), ms, true);
+        pkg.AddResource(new TGIBlock(0, null, 0x220557DA, group, instance), ms, true);
     }
 
     /// <summary>Reads a table back from a package file through the package library.</summary>

@@ -33,7 +33,7 @@ public class JobTests
         using (MainForm form = Open(MakePackage("open.package")))
         {
             DataGridView sets = Grid(form, "STBLlist_dataGridView");
-            Assert.Equal(new[] { "0x220557DA-0x00000000-0x00000000A1B2C3D4", "0x220557DA-0x00000000-0x0000000055667788" }, Column(sets, 0));
+            Assert.Equal(new[] { "0x220557DA-0x00000000-0x00000000A1B2C3D4", "0x220557DA-0x000000B0-0x0000000055667788" }, Column(sets, 0));
             Assert.Equal(new[] { "Strings_ENG_US_0x00000000A1B2C3D4", "" }, Column(sets, 1));
             Assert.Equal(new[] { "2", "3" }, Column(sets, 2));
             Assert.Equal(new[] { "English", "French", "German" }, Column(Grid(form, "Languages_dataGridView"), 0));
@@ -71,8 +71,13 @@ public class JobTests
             Menu(form, "saveToolStripMenuItem");
             Cell(form, "STBLlist_dataGridView", "STBLlist_CellClick", "TGI", 1);
             Menu(form, "nameSTBLFilesToolStripMenuItem");
+            Run(() => Cell(form, "TextList_dataGridView", "TextList_CellClick", "EditText", 0),
+                Click("OK", f => Grid(f, "Strings_dataGridView").Rows[0].Cells[1].Value = "Chair"));
             Menu(form, "saveToolStripMenuItem");
             Assert.False(Get<bool>(form, "nMap_changed"));
+            Cell(form, "STBLlist_dataGridView", "STBLlist_CellClick", "TGI", 0);
+            Cell(form, "STBLlist_dataGridView", "STBLlist_CellClick", "TGI", 1);
+            Assert.Equal(new[] { "Chair", "Blue table", "Sofa" }, Column(Grid(form, "TextList_dataGridView"), 1));
             NameMap map = ReadMap(path);
             Assert.Equal("Strings_GER_DE_0x08000000A1B2C3D4", map.getName(SetA + 8 * Lang));
             Assert.Equal("Strings_FRE_FR_0x0700000055667788", map.getName(SetB + 7 * Lang));
@@ -281,6 +286,16 @@ public class JobTests
                 Cell(form, "STBLlist_dataGridView", "STBLlist_CellClick", "TGI", 0);
                 Assert.Equal(new[] { "Hi" }, Column(strings, 1));
                 Assert.Equal(new[] { "Hallo" }, ReadTable(path, SetA + 8 * Lang).TextStrings);
+
+                // An unsaved delete is dropped when the set is loaded again; a saved one is written.
+                Run(() => Cell(form, "TextList_dataGridView", "TextList_CellClick", "EditText", 0), Click("Delete"));
+                Cell(form, "STBLlist_dataGridView", "STBLlist_CellClick", "TGI", 1);
+                Cell(form, "STBLlist_dataGridView", "STBLlist_CellClick", "TGI", 0);
+                Assert.Equal(new[] { "Hi" }, Column(strings, 1));
+                Assert.Equal("1", Column(Grid(form, "STBLlist_dataGridView"), 2)[0]);
+                Run(() => Cell(form, "TextList_dataGridView", "TextList_CellClick", "EditText", 0), Click("Delete"));
+                Menu(form, "saveToolStripMenuItem");
+                Assert.Empty(ReadTable(path, SetA + 8 * Lang).TextStrings);
             }
         }
         finally { MainForm.myLanguageCode = 0; }
