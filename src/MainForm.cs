@@ -730,14 +730,14 @@ namespace EasySTBLmanager
                     // LangListUpdate.
                     if (myNmap.getName(lang) == null)
                     {
-                        StringBuilder name66 = new StringBuilder("Strings_");
-                        name66.Append(Enum.GetName(typeof(XmodsEnums.Locales), i));
+                        StringBuilder tableName = new StringBuilder("Strings_");
+                        tableName.Append(Enum.GetName(typeof(XmodsEnums.Locales), i));
 
-                        name66.Append("_0x");
+                        tableName.Append("_0x");
 
-                        name66.Append(lang.ToString("X16"));
+                        tableName.Append(lang.ToString("X16"));
 
-                        myNmap.addName(lang, name66.ToString());
+                        myNmap.addName(lang, tableName.ToString());
                         nMap_changed = true;
                     }
                 }
@@ -902,22 +902,22 @@ namespace EasySTBLmanager
             int Lang = int.Parse(Languages_dataGridView.Rows[e.RowIndex].Cells["LangIndex"].Value.ToString());
             string name = CountryName(Lang);
 
-            string[] tempStrings = mySTBLs[tmpLang].TextStrings;
+            string[] defaultStrings = mySTBLs[tmpLang].TextStrings;
             string[] strings = mySTBLs[Lang].TextStrings;
             ulong[] keys = mySTBLs[Lang].Keys;
 
             EditLangForm dlEdit = new EditLangForm();
-            string[] testStrings = dlEdit.ShowAndReturnData(tempStrings, strings, name);
-            if (testStrings != null)
+            string[] editedStrings = dlEdit.ShowAndReturnData(defaultStrings, strings, name);
+            if (editedStrings != null)
             {
                 for (int scrollindex = 0; scrollindex < strings.Length; scrollindex++)
                 {
-                    mySTBLs[Lang].Update(keys[scrollindex], testStrings[scrollindex]);
+                    mySTBLs[Lang].Update(keys[scrollindex], editedStrings[scrollindex]);
                     if (Lang == tmpLang)
                     {
                         // Grid rows are assumed to be in the same order as the default table, so
                         // row index equals string index.
-                        TextList_dataGridView.Rows[scrollindex].Cells[1].Value = testStrings[scrollindex];
+                        TextList_dataGridView.Rows[scrollindex].Cells[1].Value = editedStrings[scrollindex];
                     }
                 }
                 modSTBL[Lang] = true;
@@ -947,14 +947,14 @@ namespace EasySTBLmanager
 
                         if (myNmap != null && myNmap.getName(newInst) == null)
                         {
-                            StringBuilder name66 = new StringBuilder("Strings_");
-                            name66.Append(Enum.GetName(typeof(XmodsEnums.Locales), i));
+                            StringBuilder tableName = new StringBuilder("Strings_");
+                            tableName.Append(Enum.GetName(typeof(XmodsEnums.Locales), i));
 
-                            name66.Append("_0x");
+                            tableName.Append("_0x");
 
-                            name66.Append(newInst.ToString("X16"));
+                            tableName.Append(newInst.ToString("X16"));
 
-                            myNmap.addName(newInst, name66.ToString());
+                            myNmap.addName(newInst, tableName.ToString());
                             nMap_changed = true;
                         }
                     }
@@ -1045,9 +1045,9 @@ namespace EasySTBLmanager
 
                     for (int i = 0; i < 23; i++)
                     {
-                        bool xmlStatus = (bool)data[i + 1];
+                        bool selected = (bool)data[i + 1];
 
-                        if (xmlStatus)
+                        if (selected)
                         {
                             mySTBLs[i] = new STBL();
                             ulong lang = myInstance + (ulong)i * 0x0100000000000000;
@@ -1056,14 +1056,14 @@ namespace EasySTBLmanager
 
                             if ((myNmap != null) && (myNmap.getName(lang) == null))
                             {
-                                StringBuilder name66 = new StringBuilder("Strings_");
-                                name66.Append(Enum.GetName(typeof(XmodsEnums.Locales), i));
+                                StringBuilder tableName = new StringBuilder("Strings_");
+                                tableName.Append(Enum.GetName(typeof(XmodsEnums.Locales), i));
 
-                                name66.Append("_0x");
+                                tableName.Append("_0x");
 
-                                name66.Append(lang.ToString("X16"));
+                                tableName.Append(lang.ToString("X16"));
 
-                                myNmap.addName(lang, name66.ToString());
+                                myNmap.addName(lang, tableName.ToString());
                                 nMap_changed = true;
                             }
                         }
