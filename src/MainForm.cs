@@ -149,7 +149,7 @@ namespace EasySTBLmanager
 
         private void setPrimaryLanguageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SelectPrimLangForm dSelect = new SelectPrimLangForm();
+            new SelectPrimLangForm();
         }
 
         private void fNVHashToolStripMenuItem_Click(object sender, EventArgs e)
@@ -235,7 +235,7 @@ namespace EasySTBLmanager
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show("Error: Could not write file " + path + ". Original error: " + e.Message + Environment.NewLine + e.StackTrace.ToString());
+                    MessageBox.Show("Error: Could not write file " + path + ". Original error: " + e.Message + Environment.NewLine + e.StackTrace);
                     return false;
                 }
             }
@@ -436,7 +436,6 @@ namespace EasySTBLmanager
             string[] rowData = new String[3];
             // Only tables in the default language get a row, so each table set appears once in the
             // list.
-            int numRows = 0;
             foreach (IResourceIndexEntry rc in ResList)
             {
                 if (CountryCode(rc.Instance) == tmpLang)
@@ -450,7 +449,6 @@ namespace EasySTBLmanager
                     br.Close();
                     rowData[2] = myStbl.NumberStrings.ToString();
                     STBLlist_dataGridView.Rows.Add(rowData);
-                    numRows++;
                 }
             }
 
@@ -541,7 +539,7 @@ namespace EasySTBLmanager
                     BinaryWriter bw = new BinaryWriter(ms);
                     mySTBLs[i].WriteSTBL(bw);
 
-                    IResourceIndexEntry reskey = myPackage.AddResource(newtgi, ms, true);
+                    myPackage.AddResource(newtgi, ms, true);
                 }
             }
         }
@@ -566,15 +564,13 @@ namespace EasySTBLmanager
             // (1) 'T:', (2) 'G:', and (3) 'I:'
             for (int i = 0; i < tgiSet.Length; i++) tgiSet[i] = tgiSet[i].Substring(2);
 
-            string temp;
             try
             {
                 myType = UInt32.Parse(tgiSet[0], NumberStyles.HexNumber);
                 myGroup = UInt32.Parse(tgiSet[1], NumberStyles.HexNumber);
                 // Drops the "0x" prefix before hex parsing; NumberStyles.HexNumber does not accept
                 // it.
-                temp = "00" + tgiSet[2].Substring(2);
-                myInstance = UInt64.Parse(temp, NumberStyles.HexNumber);
+                myInstance = UInt64.Parse("00" + tgiSet[2].Substring(2), NumberStyles.HexNumber);
             }
             catch
             {
@@ -889,7 +885,7 @@ namespace EasySTBLmanager
             catch (Exception ec)
             {
                 MessageBox.Show("XML file format is not readable" + Environment.NewLine +
-                    ec.Message + ec.StackTrace.ToString());
+                    ec.Message + ec.StackTrace);
             }
         }
 
@@ -1107,7 +1103,7 @@ namespace EasySTBLmanager
                     currentSTBL = 0;
                 }
                 catch (Exception ex)
-                { MessageBox.Show("Can't create new STBL" + Environment.NewLine + ex.Message + ex.StackTrace.ToString()); }
+                { MessageBox.Show("Can't create new STBL" + Environment.NewLine + ex.Message + ex.StackTrace); }
             }
 
         }
@@ -1180,7 +1176,7 @@ namespace EasySTBLmanager
                 return;
             }
 
-            ulong keyhash = (ulong)0;
+            ulong keyhash = 0;
 
             if (String.CompareOrdinal(AddStringKeyValue.Text, " ") > 0)
             {

@@ -12,7 +12,7 @@ namespace EasySTBLmanager {
             // assumes exactly 23 rows in that order.
             for (int l = 0; l < 23; l++) {
                 row[0] = l == primLangCode;
-                row[1] = Enum.GetName(typeof(Xmods.DataLib.XmodsEnums.CountryNames), l);    //get LanguageName from enum
+                row[1] = Enum.GetName(typeof(XmodsEnums.CountryNames), l);    //get LanguageName from enum
                 LangList_dataGridView.Rows.Add(row);
             }
             // The dialog is shown from the constructor, so creating the form blocks until it
