@@ -557,19 +557,18 @@ namespace EasySTBLmanager
         internal void SelectSTBL(int rowNum)
         {
             TextList_dataGridView.Rows.Clear();
-            // The TGI cell has the form "T:...-G:...-I:0x...". Splitting on '-' and dropping the
+            // The TGI cell has the form "0x...-0x...-0x...". Splitting on '-' and dropping the
             // first two characters leaves the hex digits of each part.
             string[] tgiSet = STBLlist_dataGridView.Rows[rowNum].Cells[0].Value.ToString().Split('-');
-            // tgiSet should be three strings starting with
-            // (1) 'T:', (2) 'G:', and (3) 'I:'
+            // tgiSet should be three strings: (1) type, (2) group, and (3) instance
             for (int i = 0; i < tgiSet.Length; i++) tgiSet[i] = tgiSet[i].Substring(2);
 
             try
             {
                 myType = UInt32.Parse(tgiSet[0], NumberStyles.HexNumber);
                 myGroup = UInt32.Parse(tgiSet[1], NumberStyles.HexNumber);
-                // Drops the "0x" prefix before hex parsing; NumberStyles.HexNumber does not accept
-                // it.
+                // Puts 00 in place of the instance's top byte, the language slot, so myInstance is
+                // the set's slot-0 instance.
                 myInstance = UInt64.Parse("00" + tgiSet[2].Substring(2), NumberStyles.HexNumber);
             }
             catch
@@ -1214,8 +1213,7 @@ namespace EasySTBLmanager
             entrystr[0] = keyhash.ToString("X16");
             entrystr[1] = mySTBLs[tmpLang].getText(keyhash);
             TextList_dataGridView.Rows.Add(entrystr);
-            // The STBL list's count cell is set from the text list's row count, which SelectSTBL
-            // later trusts as the table length.
+            // The STBL list's count cell is set from the text list's row count.
             STBLlist_dataGridView.Rows[currentSTBL].Cells[2].Value = TextList_dataGridView.Rows.Count.ToString();
         }
 
